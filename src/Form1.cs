@@ -73,7 +73,7 @@ namespace CopyClick {
             // begin.
             pl.PlaySync();
             //---------------------------------------
-            ordner = _copy ? speicherort + "\\_CopyClick" : speicherort + "\\_MoveClick";
+            ordner = _copy ? Path.Combine( speicherort, "_CopyClick" ) : Path.Combine( speicherort, "_MoveClick" );
             // Before scanning, every file already in the collection folder is hashed into temp.
             // Source files with the same content then count as duplicates and are not collected
             // again. The first path in each temp entry is then the file already in the collection
@@ -157,10 +157,10 @@ namespace CopyClick {
                 //------------------------------------------------------------------
                 FileInfo fi = new FileInfo( source );
 
-                // With structure kept, the source folder path from its first backslash on is
+                // With structure kept, the source folder path from its first separator on is
                 // appended to the collection folder. For example, "C:\Music\Rock" becomes ordner +
-                // "\Music\Rock", so the drive letter is dropped.
-                string  destipath = chkFolders.Checked ? ordner + fi.DirectoryName.Substring( fi.DirectoryName.IndexOf( "\\" ) ) : ordner;
+                // "\Music\Rock", so the drive letter is dropped; on Linux "/music/rock" is kept whole.
+                string  destipath = chkFolders.Checked ? ordner + fi.DirectoryName.Substring( fi.DirectoryName.IndexOf( Path.DirectorySeparatorChar ) ) : ordner;
 
                 if ( !Directory.Exists( destipath ) )
                     Directory.CreateDirectory( destipath );
@@ -177,9 +177,9 @@ namespace CopyClick {
 
                 try {
                     if ( _copy )
-                        File.Copy( source, destipath + "\\" + dateiname );
+                        File.Copy( source, Path.Combine( destipath, dateiname ) );
                     else
-                        File.Move( source, destipath + "\\" + dateiname );
+                        File.Move( source, Path.Combine( destipath, dateiname ) );
 
                     count++;
                 }
