@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -93,6 +94,115 @@ namespace CopyClick.Tests {
             Assert.Equal( 2, form._all );
             Assert.Equal( 2, form.count );
             Assert.Equal( 4, Directory.GetFiles( Path.Combine( root, "_CopyClick" ) ).Length );
+        }
+
+        [Fact]
+        public void ExtensionList_CheckingARowTakesOnlyItsExtensions() {
+            var form = new Form1();
+            form.Show();
+            var list = Field<ListView>( form, "lstExt" );
+
+            list.Items[2].Checked = true;
+
+            Assert.Equal( new[] { 2 }, list.Items.Cast<ListViewItem>().Where( item => item.Checked ).Select( item => item.Index ) );
+            Assert.Equal( list.Items[2].SubItems[1].Text, Field<TextBox>( form, "txtExtension" ).Text );
+        }
+
+        [Fact]
+        public void Copy_CollectsEachContentOnce() {
+            string src = NewFolder(), save = NewFolder(), collected = Path.Combine( save, "_CopyClick" );
+            Write( Path.Combine( collected, "old.mp3" ), "old" );
+            Write( Path.Combine( src, "x.mp3" ), "one" );
+            Write( Path.Combine( src, "sub", "x.mp3" ), "two" );
+            Write( Path.Combine( src, "sub", "dup.wav" ), "one" );
+            Write( Path.Combine( src, "sub", "again.mp3" ), "old" );
+            Write( Path.Combine( src, "sub", "n.txt" ), "three" );
+
+            var form = Run( src, save, "mp3;wav" );
+
+            Assert.Equal( 4, form._all );
+            Assert.Equal( 2, form.count );
+            Assert.Equal( new[] { "1_x.mp3", "old.mp3", "x.mp3" }, Directory.GetFiles( collected ).Select( Path.GetFileName ).OrderBy( name => name ) );
+
+            // A single entry holding a dot is a search pattern.
+            form = Run( src, NewFolder(), "*.wav" );
+            Assert.Equal( 1, form._all );
+            Assert.Equal( 1, form.count );
+        }
+
+        [Fact]
+        public void Move_TakesTheCollectedSourcesAndLeavesTheDuplicates() {
+            string src = NewFolder(), save = NewFolder();
+            Write( Path.Combine( src, "x.mp3" ), "one" );
+            Write( Path.Combine( src, "sub", "dup.mp3" ), "one" );
+
+            var form = Run( src, save, "mp3", f => Field<ListBox>( f, "lstAction" ).SelectedIndex = 1 );
+
+            Assert.Equal( 1, form.count );
+            Assert.True( File.Exists( Path.Combine( save, "_MoveClick", "x.mp3" ) ) );
+            Assert.False( File.Exists( Path.Combine( src, "x.mp3" ) ) );
+            Assert.True( File.Exists( Path.Combine( src, "sub", "dup.mp3" ) ) );
+        }
+
+        [Fact]
+        public void AllFiles_CollectsEveryMatch_AndLocksTheReport() {
+            string src = NewFolder(), save = NewFolder(), collected = Path.Combine( save, "_CopyClick" );
+            Write( Path.Combine( collected, "x.mp3" ), "old" );
+            Write( Path.Combine( src, "x.mp3" ), "one" );
+            Write( Path.Combine( src, "sub", "y.mp3" ), "one" );
+
+            var form = Run( src, save, "mp3", f => {
+                CheckBox log = Field<CheckBox>( f, "chkLog" ), all = Field<CheckBox>( f, "chkAllfiles" );
+                log.Checked = true;
+                all.Checked = true;
+                Assert.False( log.Checked );
+                Assert.False( log.Enabled );
+                all.Checked = false;
+                Assert.True( log.Enabled );
+                all.Checked = true;
+            } );
+
+            Assert.Equal( 2, form.count );
+            Assert.Equal( new[] { "0_x.mp3", "x.mp3", "y.mp3" }, Directory.GetFiles( collected ).Select( Path.GetFileName ).OrderBy( name => name ) );
+        }
+
+        [Fact]
+        public void Report_ListsTheDuplicates_NewestFirst() {
+            string src = NewFolder(), work = NewFolder(), before = Environment.CurrentDirectory;
+            Write( Path.Combine( src, "x.mp3" ), "one" );
+            Write( Path.Combine( src, "sub", "dup.mp3" ), "one" );
+            Write( Path.Combine( src, "sub", "y.mp3" ), "two" );
+            var form = Run( src, NewFolder(), "mp3" );
+            Environment.CurrentDirectory = work;
+            try {
+                foreach ( int all in new[] { 3, 4 } ) {
+                    try {
+                        typeof( Form1 ).GetMethod( "report_create", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( form, new object[] { "copied", all, 2 } );
+                    }
+                    catch ( TargetInvocationException e ) when ( e.InnerException is Win32Exception ) {
+                        // Under Mono, opening the written report fails.
+                    }
+                }
+            }
+            finally {
+                Environment.CurrentDirectory = before;
+            }
+
+            string html = File.ReadAllText( Path.Combine( work, "report_log_copyclick.html" ) );
+            Assert.Contains( "<td><h2>copied: x.mp3</td><td>" + src + "</h2></td>", html );
+            Assert.Contains( "<td>1.</td><td>dup.mp3</td><td>" + Path.Combine( src, "sub" ) + "</td>", html );
+            Assert.DoesNotContain( "y.mp3", html );
+            string msgFinal = form.einstellungen["msgFinal"];
+            Assert.True( html.IndexOf( string.Format( msgFinal, 4, "copied", 2 ) ) < html.IndexOf( string.Format( msgFinal, 3, "copied", 2 ) ) );
+        }
+
+        [Fact]
+        public void Sounds_EveryNameTheCodeAsksForIsThere() {
+            var manager = ( ResourceManager )typeof( Form1 ).Assembly.GetType( "CopyClick.Properties.Resources" ).GetProperty( "ResourceManager", BindingFlags.NonPublic | BindingFlags.Static ).GetValue( null );
+
+            foreach ( string lang in new Form1().Dateien )
+                foreach ( string sound in new[] { "start", "run", "run_copy", "run_move", "end", "end_copy", "end_move" } )
+                    Assert.NotNull( manager.GetStream( lang + "_" + sound ) );
         }
     }
 }
