@@ -32,7 +32,7 @@ namespace CopyClick.Tests {
         }
 
         /// <summary>
-        /// Opens the window, lets choose set its options, presses Enter and waits for the scan. The
+        /// Opens the window, sets its options through choose, presses Enter and waits for the scan. The
         /// final message box is modal, so its handler is taken off and the test reads the numbers.
         /// </summary>
         static Form1 Run( string search, string save, string extension, Action<Form1> choose = null ) {
