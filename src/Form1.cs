@@ -118,7 +118,7 @@ namespace CopyClick {
         private void durchsuchen( string pfad, string[] files ) {
             if ( files.Length == 0 ) return;
             //заполним список путей для search созданной папки "_CopyClick" для проверки
-            if ( chkAllfiles.Checked && liste.Count == 0 && Directory.Exists( ordner ) ) {
+            if ( liste.Count == 0 && Directory.Exists( ordner ) ) {
                 foreach ( string file in Directory.GetFiles( ordner, "*.*", SearchOption.AllDirectories ) ) {
                     FileInfo info = new FileInfo( file );
 
@@ -167,10 +167,11 @@ namespace CopyClick {
 
                 string dateiname = fi.Name.ToLower().Trim();
 
-                // Names are compared in lower case against every name collected so far. A clash
-                // gets the current count as a prefix, for example "5_song.mp3" when five files
-                // have already been collected.
-                if ( liste.Contains( dateiname ) )
+                // Names are compared in lower case against every name collected so far and every
+                // name already in the collection folder. A clash gets the current count as a
+                // prefix, for example "5_song.mp3" when five files have already been collected,
+                // until the name is free.
+                while ( liste.Contains( dateiname ) )
                     dateiname = count + "_" + dateiname;
 
                 liste.Add( dateiname );

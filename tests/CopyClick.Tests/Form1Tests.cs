@@ -117,12 +117,15 @@ namespace CopyClick.Tests {
             Write( Path.Combine( src, "sub", "dup.wav" ), "one" );
             Write( Path.Combine( src, "sub", "again.mp3" ), "old" );
             Write( Path.Combine( src, "sub", "n.txt" ), "three" );
+            // New content under names that an earlier run has already collected.
+            Write( Path.Combine( collected, "2_old.mp3" ), "older" );
+            Write( Path.Combine( src, "sub", "deeper", "old.mp3" ), "new" );
 
             var form = Run( src, save, "mp3;wav" );
 
-            Assert.Equal( 4, form._all );
-            Assert.Equal( 2, form.count );
-            Assert.Equal( new[] { "1_x.mp3", "old.mp3", "x.mp3" }, Directory.GetFiles( collected ).Select( Path.GetFileName ).OrderBy( name => name ) );
+            Assert.Equal( 5, form._all );
+            Assert.Equal( 3, form.count );
+            Assert.Equal( new[] { "1_x.mp3", "2_2_old.mp3", "2_old.mp3", "old.mp3", "x.mp3" }, Directory.GetFiles( collected ).Select( Path.GetFileName ).OrderBy( name => name ) );
 
             // A single entry holding a dot is a search pattern.
             form = Run( src, NewFolder(), "*.wav" );
