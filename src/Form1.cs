@@ -83,7 +83,13 @@ namespace CopyClick {
                 foreach ( string pog in Directory.GetFiles( ordner, "*.*", SearchOption.AllDirectories ) ) {
                     pfad = pog;
 
-                    checksum = Checksumme( pfad );
+                    try {
+                        checksum = Checksumme( pfad );
+                    }
+                    catch {
+                        // пропуск файла
+                        continue;
+                    }
 
                     //проверим: этого checksum еще нет в "temp"
                     if ( !temp.ContainsKey( checksum ) )
@@ -138,7 +144,16 @@ namespace CopyClick {
                 bool go = chkAllfiles.Checked;
 
                 if ( !chkAllfiles.Checked ) {
-                    var checksum = Checksumme( source );
+                    string checksum;
+
+                    try {
+                        checksum = Checksumme( source );
+                    }
+                    catch {
+                        // An unreadable file counts as a failed copy or move, see below.
+                        _all--;
+                        continue;
+                    }
 
                     // The first file seen with a given checksum is the one collected. Later files
                     // with the same content are only appended to the temp value, separated by "|".
