@@ -255,13 +255,11 @@ namespace CopyClick {
         }
 
         private string Checksumme( string pfad ) {
-            FileStream fs = File.OpenRead( pfad );
+            byte[] fileData;
 
-            MD5 md5 = new MD5CryptoServiceProvider();
-
-            byte[] fileData = md5.ComputeHash( fs );
-
-            fs.Close();
+            using ( FileStream fs = File.OpenRead( pfad ) )
+            using ( MD5 md5 = new MD5CryptoServiceProvider() )
+                fileData = md5.ComputeHash( fs );
 
             // The MD5 hash becomes 32 lowercase hex characters without dashes. It is the key of
             // temp.
