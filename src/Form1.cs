@@ -394,14 +394,15 @@ namespace CopyClick {
             //Прекращение таймера в конце работы потока
             tm.Stop();
             //------------------------------------------------------------------
-            pl = new SoundPlayer();
+            // The closing sound has a player of its own: pl may still be set by bgwTimer_DoWork.
+            SoundPlayer player = new SoundPlayer();
             string action = _copy ? "copy" : "move";
 
             // A different closing sound plays when nothing was collected.
-            if ( count == 0 ) pl.Stream = Properties.Resources.ResourceManager.GetStream( einstellungen["lang"] + "_end" );
-            else pl.Stream = Properties.Resources.ResourceManager.GetStream( einstellungen["lang"] + "_end_" + action );
+            if ( count == 0 ) player.Stream = Properties.Resources.ResourceManager.GetStream( einstellungen["lang"] + "_end" );
+            else player.Stream = Properties.Resources.ResourceManager.GetStream( einstellungen["lang"] + "_end_" + action );
 
-            pl.PlaySync();
+            player.PlaySync();
             //------------------------------------------------------------------            
             string _action = _copy ? einstellungen["copied"] : einstellungen["moved"];
             // In msgFinal, {0} is the number of files found, {1} the action word and {2} the
