@@ -133,13 +133,13 @@ namespace CopyClick.Tests {
             Assert.Equal( 1, form.count );
 
             // A file that can't be read is passed over, in the search folder and in the collection folder.
-            string locked = NewFolder(), held = Path.Combine( NewFolder(), "_CopyClick", "c.mp3" );
+            string locked = NewFolder(), lockedSave = NewFolder(), held = Path.Combine( lockedSave, "_CopyClick", "c.mp3" );
             Write( Path.Combine( locked, "a.mp3" ), "a" );
             Write( Path.Combine( locked, "b.mp3" ), "b" );
             Write( held, "c" );
             using ( File.Open( Directory.GetFiles( locked )[0], FileMode.Open, FileAccess.Read, FileShare.None ) )
             using ( File.Open( held, FileMode.Open, FileAccess.Read, FileShare.None ) )
-                form = Run( locked, Path.GetDirectoryName( Path.GetDirectoryName( held ) ), "mp3" );
+                form = Run( locked, lockedSave, "mp3" );
             Assert.Equal( 1, form._all );
             Assert.Equal( 1, form.count );
         }
