@@ -6,7 +6,7 @@ namespace CopyClick
         private System.Windows.Forms.ColumnHeader Header1;
         private System.Windows.Forms.ColumnHeader Header2;
         private System.Windows.Forms.TextBox txtExtension;
-        private System.Windows.Forms.Label dnv;
+        private System.Windows.Forms.Label lblExtension;
         private System.Windows.Forms.Label lblSearch;
         private System.Windows.Forms.TextBox txtSearch;
         private System.Windows.Forms.Button btnSearch;
@@ -51,7 +51,7 @@ namespace CopyClick
             this.Header1 = new System.Windows.Forms.ColumnHeader();
             this.Header2 = new System.Windows.Forms.ColumnHeader();
             this.txtExtension = new System.Windows.Forms.TextBox();
-            this.dnv = new System.Windows.Forms.Label();
+            this.lblExtension = new System.Windows.Forms.Label();
             this.lblSearch = new System.Windows.Forms.Label();
             this.txtSearch = new System.Windows.Forms.TextBox();
             this.btnSearch = new System.Windows.Forms.Button();
@@ -135,13 +135,13 @@ namespace CopyClick
             this.txtExtension.TabIndex = 13;
             this.txtExtension.Text = "txtExtension";
             // 
-            // dnv
+            // lblExtension
             // 
-            this.dnv.Location = new System.Drawing.Point(437, 43);
-            this.dnv.Name = "dnv";
-            this.dnv.Size = new System.Drawing.Size(100, 13);
-            this.dnv.TabIndex = 11;
-            this.dnv.Text = "lblExtension";
+            this.lblExtension.Location = new System.Drawing.Point(437, 43);
+            this.lblExtension.Name = "lblExtension";
+            this.lblExtension.Size = new System.Drawing.Size(100, 13);
+            this.lblExtension.TabIndex = 11;
+            this.lblExtension.Text = "lblExtension";
             // 
             // lblSearch
             // 
@@ -300,7 +300,7 @@ namespace CopyClick
             this.Controls.Add(this.btnSearch);
             this.Controls.Add(this.txtSearch);
             this.Controls.Add(this.lblSearch);
-            this.Controls.Add(this.dnv);
+            this.Controls.Add(this.lblExtension);
             this.Controls.Add(this.txtExtension);
             this.Controls.Add(this.lstExt);
             this.KeyPreview = true;

@@ -321,7 +321,7 @@ namespace CopyClick {
             txtSave.AccessibleName = einstellungen["savepath"];
             txtSave.Text = speicherort;
             btnSave.Text = einstellungen["browse"];
-            dnv.Text = einstellungen["ext"];
+            lblExtension.Text = einstellungen["ext"];
             lstExt.AccessibleName = einstellungen["ext"];
             lstExt.Items[0].Checked = true;
             lstExt.Items[0].Selected = true;
