@@ -46,7 +46,7 @@ namespace CopyClick {
             ext = null;
             _all = 0;
             // Index 0 is copy and any other choice is move.
-            _copy = lstAction.SelectedIndex == 0 ? true : false;
+            _copy = lstAction.SelectedIndex == 0;
             speicherort = txtSave.Text.Trim();
             suchort = txtSearch.Text.Trim();
             string pfad, checksum;
@@ -407,7 +407,7 @@ namespace CopyClick {
             string _action = _copy ? einstellungen["copied"] : einstellungen["moved"];
             // In msgFinal, {0} is the number of files found, {1} the action word and {2} the
             // number collected.
-            MessageBox.Show( Convert.ToString( string.Format( einstellungen["msgFinal"], _all, _action, count ) ) );
+            MessageBox.Show( string.Format( einstellungen["msgFinal"], _all, _action, count ) );
 
             // A report is written only when something was collected and at least one found file
             // was not. When all files were collected, _all is raised to at least count.
@@ -476,7 +476,7 @@ namespace CopyClick {
 
         private void report_create( string _action, int _all, int count ) {
             // если файл отчета уже есть → считываем его содержимое
-            bool try_read = File.Exists( "report_log_copyclick.html" ) ? true : false;
+            bool try_read = File.Exists( "report_log_copyclick.html" );
 
             string table = string.Empty;
 
@@ -519,7 +519,7 @@ namespace CopyClick {
             if ( try_read )
                 sw.WriteLine( "</table>" + table );
             else
-                sw.WriteLine( string.Format( "</table><p>Copyright (C) by <a href=\"mailto:author@mail.example\">Jan Muster</a></p>\r\n</body>\r\n</html>" ) );
+                sw.WriteLine( "</table><p>Copyright (C) by <a href=\"mailto:author@mail.example\">Jan Muster</a></p>\r\n</body>\r\n</html>" );
 
             sw.Close();
             Process.Start( "report_log_copyclick.html" );
