@@ -49,7 +49,7 @@ namespace CopyClick {
             _copy = lstAction.SelectedIndex == 0;
             speicherort = txtSave.Text.Trim();
             suchort = txtSearch.Text.Trim();
-            string pfad, checksum;
+            string checksum;
             //no items selected
             if ( txtExtension.Text.Trim().Length == 0 ) {
                 MessageBox.Show( einstellungen["msgExtension"] );
@@ -80,9 +80,7 @@ namespace CopyClick {
             // folder.
             if ( Directory.Exists( ordner ) && !chkAllfiles.Checked ) {
                 //Соберем все файлы и закинем в "temp"
-                foreach ( string pog in Directory.GetFiles( ordner, "*.*", SearchOption.AllDirectories ) ) {
-                    pfad = pog;
-
+                foreach ( string pfad in Directory.GetFiles( ordner, "*.*", SearchOption.AllDirectories ) ) {
                     try {
                         checksum = Checksumme( pfad );
                     }
@@ -137,9 +135,7 @@ namespace CopyClick {
                 }
             }
             //------------------------------------------------------------------
-            foreach ( string sour in files ) {
-                string source = sour;
-
+            foreach ( string source in files ) {
                 //копировать всё → "чексумма файлов" НЕ проверяем!
                 bool go = chkAllfiles.Checked;
 
