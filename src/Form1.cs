@@ -265,15 +265,15 @@ namespace CopyClick {
         public void Read_LngFile( string lng ) {
             Stream io = _Assembly.GetManifestResourceStream( "CopyClick." + lng + ".txt" );
 
-            string lange = string.Empty;
+            string line = string.Empty;
 
             StreamReader sr = new StreamReader( io );
 
             while ( !sr.EndOfStream ) {
-                lange = sr.ReadLine().Trim();
+                line = sr.ReadLine().Trim();
 
-                if ( lange.Length > 0 )
-                    einstellungen.Add( lange.Split( '=' )[0], lange.Split( '=' )[1] );
+                if ( line.Length > 0 )
+                    einstellungen.Add( line.Split( '=' )[0], line.Split( '=' )[1] );
             }
 
             sr.Close();
